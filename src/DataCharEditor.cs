@@ -22,7 +22,7 @@ public class DataCharEditor : DataProductEditor
     /// </summary>
     EnemySpawnType[] arraySpawnTypes;
 
-    public static DataCharEditor Create(string name, int level, int priceInCoins, int priceInCristals, Chars charID, Wands defaultWandID, Spells defaultSpellID, Schools schoolID, CharTypes charTypes, CharStatsType charStatsType, EnemySpawnType[] arraySpawnTypes)
+    public static DataCharEditor Create(string name, int level, int priceInCoins, int priceInCristals, Chars charID, Wands defaultWandID, Spells defaultSpellID, Schools schoolID, CharTypes charTypes, CharStatsType charStatsType, EnemySpawnType[] arraySpawnTypes = null)
     {
         var data = new DataCharEditor();
         data.name = name;
@@ -36,7 +36,8 @@ public class DataCharEditor : DataProductEditor
         data.charTypes = charTypes;
         data.charStatsType = charStatsType;
         // The caller's array is stored by reference; later changes to it show up in GetJSON.
-        data.arraySpawnTypes = arraySpawnTypes;
+        // A row created without spawn types gets an empty array.
+        data.arraySpawnTypes = arraySpawnTypes ?? new EnemySpawnType[0];
 
         return data;
     }

@@ -15,7 +15,7 @@ public class DataChestEditor : DataProductEditor
     public ChestType chestType;
     public List<DataRewardEditor> arrayRewards;
 
-    public static DataChestEditor Create(string name, int level, int priceInCoins, int priceInCristals, Chests chestID, ChestType chestType)
+    public static DataChestEditor Create(string name, int level, int priceInCoins, int priceInCristals, Chests chestID, ChestType chestType = ChestType.REGULAR)
     {
         var data = new DataChestEditor();
         data.name = name;
