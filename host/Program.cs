@@ -2,6 +2,7 @@
 //   export                        what the editor does for ManagerEditor: writes the data file
 //   play [CHAR WAND SPELL]        builds the battle scene and plays the events read from input
 using System;
+using System.Globalization;
 using System.IO;
 using UnityEngine;
 
@@ -14,10 +15,24 @@ public static class Program
 
     public static int Run(string[] args, TextReader input, TextWriter output)
     {
+        CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
         string command = args.Length == 0 ? string.Empty : args[0];
         if (command == "export")
         {
             Export(output);
+            return 0;
+        }
+        if (command == "play")
+        {
+            Play play = args.Length < 4 ? new Play() : new Play(Enum.Parse<Chars>(args[1]), Enum.Parse<Wands>(args[2]), Enum.Parse<Spells>(args[3]));
+            for (string line = input.ReadLine(); line != null; line = input.ReadLine())
+            {
+                string status = play.Handle(line);
+                if (status != null)
+                {
+                    output.WriteLine($"{line.Trim()} -> {status}");
+                }
+            }
             return 0;
         }
         output.WriteLine("usage: export | play [CHAR WAND SPELL] < events");

@@ -208,3 +208,65 @@ public enum SpellStatsType
 	Stat3,
 	Stat4
 }
+
+public enum ProductStates
+{
+	Opened,
+	Closed
+}
+
+public enum BoostState
+{
+	PASSIVE,
+	ACTIVE
+}
+
+public enum GameState
+{
+	NONE,
+	GAME,
+	GAME_OVER
+}
+
+public enum CharState
+{
+	NONE,
+	IDLE,
+	SCROLL,
+	DYING,
+	DEAD
+}
+
+public enum HandState
+{
+	NONE,
+	TOUCH_UP,
+	TARGETING,
+	SHOOTING,
+	SHOOT_END
+}
+
+public enum BulletCollisionLayer
+{
+	Player,
+	Enemy
+}
+
+public enum BulletHit
+{
+	Body,
+	Wall,
+	Bonus
+}
+
+public enum BulletState
+{
+	PASSIVE,
+	ACTIVE
+}
+
+public enum ShieldState
+{
+	PASSIVE,
+	ACTIVE
+}

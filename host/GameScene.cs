@@ -1,0 +1,164 @@
+// The stand-in host's scene builder: makes in code the scene objects and prefabs that the Unity
+// scene and prefab files would give the game's scripts, with blank art.
+using System;
+using UnityEngine;
+using UnityEngine.UI;
+
+public class GameScene
+{
+    public readonly GameObject Root;
+    public readonly ItemPlayer Player;
+    public readonly ItemBullet EnemyBullet;
+
+    /// <summary>
+    /// A new play session: the objects are built under an inactive root, their fields set, then
+    /// the root is activated, so that Awake and OnEnable find the fields as a loaded scene would.
+    /// </summary>
+    public GameScene(Chars charID, Wands wandID, Spells spellID)
+    {
+        Engine.Reset(typeof(SceneGame).Assembly);
+        RegisterPrefabs();
+        Root = new GameObject("Scene");
+        Root.SetActive(false);
+        Add<ManagerGame>(Root, "ManagerGame");
+        Add<ManagerTime>(Root, "ManagerTime");
+        ManagerSounds sounds = Add<ManagerSounds>(Root, "ManagerSounds");
+        sounds.Source_Effect = Add<AudioSource>(sounds.gameObject, "Effect");
+        sounds.Source_Effect2 = Add<AudioSource>(sounds.gameObject, "Effect2");
+
+        GameObject canvas = Child(Root, "Canvas");
+        Player = Add<ItemPlayer>(Root, "ItemPlayer");
+        Player.Content = Child(Player.gameObject, "Content").transform;
+        Player.Particles_CharDeath = Child(Player.gameObject, "Particles_CharDeath");
+        Player.Item_Shield = BuildShield(Player.gameObject);
+        Player.Panel_HealthBar = BuildHealthBar(canvas);
+        Player.Panel_PlayerMana = BuildManaBar(canvas);
+        EnemyBullet = Add<ItemBullet>(Root, "EnemyBullet");
+
+        SceneGame sceneGame = Add<SceneGame>(Root, "SceneGame");
+        sceneGame.charID = charID;
+        sceneGame.wandID = wandID;
+        sceneGame.spellID = spellID;
+        sceneGame.startPosition = new Vector3(-6, -1, 0);
+        Root.SetActive(true);
+    }
+
+    public static GameObject Child(GameObject parent, string name)
+    {
+        var child = new GameObject(name, typeof(RectTransform));
+        child.transform.SetParent(parent.transform, false);
+        return child;
+    }
+
+    public static T Add<T>(GameObject parent, string name) where T : Component
+    {
+        return Child(parent, name).AddComponent<T>();
+    }
+
+    public static RectTransform Rect(GameObject parent, string name, float width, float height)
+    {
+        var rect = (RectTransform)Child(parent, name).transform;
+        rect.sizeDelta = new Vector2(width, height);
+        return rect;
+    }
+
+    /// <summary>
+    /// A prefab is built inactive, so that its scripts get no messages, and kept by Resources.
+    /// </summary>
+    static GameObject Prefab(string name)
+    {
+        var prefab = new GameObject(name, typeof(RectTransform));
+        prefab.SetActive(false);
+        return prefab;
+    }
+
+    static void RegisterPrefabs()
+    {
+        foreach (Chars id in Enum.GetValues<Chars>())
+        {
+            Resources.Register($"Chars/Game/Prefabs/ItemChar_{id}", CharPrefab(id));
+        }
+        foreach (Wands id in Enum.GetValues<Wands>())
+        {
+            GameObject wand = Prefab($"Wand_{id}");
+            ItemWand itemWand = wand.AddComponent<ItemWand>();
+            itemWand._sprite = Add<SpriteRenderer>(wand, "Sprite");
+            itemWand.PointTarget = Child(wand, "Point").transform;
+            itemWand.PointTarget.localPosition = new Vector3(1, 0, 0);
+            Resources.Register($"Wands/Game/Prefabs/Wand_{id}", wand);
+        }
+        foreach (Spells id in Enum.GetValues<Spells>())
+        {
+            GameObject bullet = Prefab($"Bullet_{id}");
+            bullet.AddComponent<ItemBullet>();
+            bullet.AddComponent<SpriteRenderer>();
+            Resources.Register($"Spells/Game/Prefabs/Bullet_{id}", bullet);
+            GameObject spell = Prefab($"ItemSpell_{id}");
+            spell.AddComponent<ItemSpell>().prefabBullet = bullet;
+            Resources.Register($"Spells/Game/Prefabs/ItemSpell_{id}", spell);
+        }
+    }
+
+    static GameObject CharPrefab(Chars id)
+    {
+        GameObject prefab = Prefab($"ItemChar_{id}");
+        Child(prefab, "Point_Bottom").transform.localPosition = new Vector3(0, -1.5f, 0);
+        Child(prefab, "Point_Center");
+        GameObject body = Child(prefab, "body");
+        Add<SpriteRenderer>(body, "Head").transform.localPosition = new Vector3(0, 1, 0);
+        GameObject hand = Child(Child(body, "Hand_Right"), "Hand");
+        hand.transform.localPosition = new Vector3(0.3f, 0.4f, 0);
+        Child(hand, "PointWand").transform.localPosition = new Vector3(0.4f, 0, 0);
+        ItemChar itemChar = prefab.AddComponent<ItemChar>();
+        itemChar.SR_Hand = hand.AddComponent<SpriteRenderer>();
+        itemChar.Blow_System = Add<ItemBlowSystem>(prefab, "Blow");
+        for (int i = 0; i < 3; i++)
+        {
+            Transform piece = Child(itemChar.Blow_System.gameObject, $"Piece{i}").transform;
+            piece.localPosition = new Vector3(i - 1, i * 0.5f, 0);
+            itemChar.Blow_System.arrayPieces.Add(piece);
+        }
+        return prefab;
+    }
+
+    static ItemShield BuildShield(GameObject player)
+    {
+        ItemShield shield = Add<ItemShield>(player, "Shield");
+        shield.Block_Tr = Child(shield.gameObject, "Block").transform;
+        shield.Block_Text = Add<SpriteRenderer>(shield.Block_Tr.gameObject, "Text");
+        shield.Shield_Sprite = Add<SpriteRenderer>(shield.gameObject, "Sprite");
+        shield.Shield_Tr = shield.Shield_Sprite.transform;
+        shield.timeToShow = 0.1f;
+        shield.timeToHide = 0.3f;
+        return shield;
+    }
+
+    static PanelPlayerHealth BuildHealthBar(GameObject canvas)
+    {
+        PanelPlayerHealth health = Add<PanelPlayerHealth>(canvas, "Panel_PlayerHealth");
+        health.totalWidth = 400;
+        health.ProgressLine = Rect(health.gameObject, "ProgressLine", 400, 20);
+        health.IMG_Progress_Main = health.ProgressLine.gameObject.AddComponent<Image>();
+        health.ProgressLineYellow = Rect(health.gameObject, "ProgressLineYellow", 400, 20);
+        health.IMG_Progress_Main_Yellow = health.ProgressLineYellow.gameObject.AddComponent<Image>();
+        health.Container_Lines = Rect(health.gameObject, "Lines", 400, 20);
+        health.arrayLines.Add(Rect(health.Container_Lines.gameObject, "Line", 4, 20));
+        health.RT_ProgressDamageLine = Rect(health.gameObject, "DamageLine", 400, 20);
+        health.CG_ProgressDamageLine = health.RT_ProgressDamageLine.gameObject.AddComponent<CanvasGroup>();
+        health.TR_Icon_Glow = Child(health.gameObject, "Icon_Glow").transform;
+        health.GO_Icon_HP = Child(health.gameObject, "Icon_HP");
+        health.IMG_Icon_HP_Boost = Add<Image>(health.gameObject, "Icon_HP_Boost");
+        health.GO_Icon_HP_Boost = health.IMG_Icon_HP_Boost.gameObject;
+        return health;
+    }
+
+    static PanelPlayerMana BuildManaBar(GameObject canvas)
+    {
+        PanelPlayerMana mana = Add<PanelPlayerMana>(canvas, "Panel_PlayerMana");
+        mana.totalWidth = 400;
+        mana.ProgressLine = Rect(mana.gameObject, "ProgressLine", 400, 20);
+        mana.RT_ShieldMark = Rect(mana.gameObject, "ShieldMark", 4, 20);
+        mana.IMG_Shield = Add<Image>(mana.gameObject, "Shield");
+        return mana;
+    }
+}
