@@ -9,6 +9,9 @@ public class GameScene
     public readonly GameObject Root;
     public readonly ItemPlayer Player;
     public readonly ItemBullet EnemyBullet;
+    public readonly PanelNotEnoughCoins RevivePanel;
+    public readonly PanelNotEnoughCoinsForBoost BoostOfferPanel;
+    public readonly PanelInAppPurchaseStatus StatusPanel;
 
     /// <summary>
     /// A new play session: the objects are built under an inactive root, their fields set, then
@@ -26,7 +29,23 @@ public class GameScene
         sounds.Source_Effect = Add<AudioSource>(sounds.gameObject, "Effect");
         sounds.Source_Effect2 = Add<AudioSource>(sounds.gameObject, "Effect2");
 
+        Add<ManagerAds>(Root, "ManagerAds");
+        Add<ManagerPurchase>(Root, "ManagerPurchase");
+
         GameObject canvas = Child(Root, "Canvas");
+        StatusPanel = Add<PanelInAppPurchaseStatus>(canvas, "Panel_InAppPurchaseStatus");
+        StatusPanel.Text_Message = StatusPanel.gameObject.AddComponent<Text>();
+        StatusPanel.gameObject.SetActive(false);
+        Add<CanvasPanels>(canvas, "CanvasPanels").Panel_InAppPurchaseStatus = StatusPanel;
+        RevivePanel = Panel<PanelNotEnoughCoins>(canvas, "Panel_NotEnoughCoins");
+        RevivePanel.Text_Coins = Add<Text>(RevivePanel.gameObject, "Text_Coins");
+        RevivePanel.Text_Price = Add<Text>(RevivePanel.gameObject, "Text_Price");
+        RevivePanel.Text_Header = Add<Text>(RevivePanel.gameObject, "Text_Header");
+        RevivePanel.Container_ReviveCoins = Rect(RevivePanel.gameObject, "Container_ReviveCoins", 300, 100);
+        RevivePanel.Banner_RemoveAds = Child(RevivePanel.gameObject, "Banner_RemoveAds");
+        BoostOfferPanel = Panel<PanelNotEnoughCoinsForBoost>(canvas, "Panel_NotEnoughCoinsForBoost");
+        BoostOfferPanel.Text_Coins = Add<Text>(BoostOfferPanel.gameObject, "Text_Coins");
+        BoostOfferPanel.Text_Price = Add<Text>(BoostOfferPanel.gameObject, "Text_Price");
         Player = Add<ItemPlayer>(Root, "ItemPlayer");
         Player.Content = Child(Player.gameObject, "Content").transform;
         Player.Particles_CharDeath = Child(Player.gameObject, "Particles_CharDeath");
@@ -40,6 +59,7 @@ public class GameScene
         sceneGame.wandID = wandID;
         sceneGame.spellID = spellID;
         sceneGame.startPosition = new Vector3(-6, -1, 0);
+        sceneGame.Panel_NotEnoughCoins = RevivePanel;
         Root.SetActive(true);
     }
 
@@ -60,6 +80,23 @@ public class GameScene
         var rect = (RectTransform)Child(parent, name).transform;
         rect.sizeDelta = new Vector2(width, height);
         return rect;
+    }
+
+    /// <summary>
+    /// A pop-up panel: closed at first, with an animator whose triggers lead to the states of the
+    /// same name.
+    /// </summary>
+    static T Panel<T>(GameObject canvas, string name, params string[] triggers) where T : Component
+    {
+        GameObject panel = Child(canvas, name);
+        panel.SetActive(false);
+        Animator animator = panel.AddComponent<Animator>();
+        animator.state = "Open";
+        foreach (string trigger in triggers.Length == 0 ? new[] { "ScaleOut" } : triggers)
+        {
+            animator.controller[trigger] = trigger;
+        }
+        return panel.AddComponent<T>();
     }
 
     /// <summary>

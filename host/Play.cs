@@ -81,8 +81,63 @@ public class Play
             case "sweep":
                 Frames(Number(1), () => player.MoveAim(1));
                 return Battle() + $" aim={player.aimAngle:0.##} direction={player.aimDirection}";
+            case "online":
+            case "offline":
+                Application.internetReachability = words[0] == "online" ? NetworkReachability.ReachableViaLocalAreaNetwork : NetworkReachability.NotReachable;
+                return $"reachability={Application.internetReachability}";
+            case "ads":
+                ManagerAds.Instance.adsOn = On();
+                return $"ads={ManagerAds.Instance.adsOn}";
+            case "show":
+                return Show(words[1]);
+            case "click":
+                return Click(words[1], words[2]);
         }
         return $"unknown event: {line}";
+    }
+
+    /// <summary>
+    /// Opens a panel afresh; its animator starts in the controller's entry state.
+    /// </summary>
+    string Show(string panel)
+    {
+        Component component = panel == "revive" ? Scene.RevivePanel : Scene.BoostOfferPanel;
+        component.gameObject.SetActive(false);
+        component.gameObject.SetActive(true);
+        component.GetComponent<Animator>().state = "Open";
+        return Offer(panel);
+    }
+
+    string Click(string panel, string button)
+    {
+        if (panel == "revive")
+        {
+            if (button == "buy") Scene.RevivePanel.Trigger_ButtonClick_Buy(); else Scene.RevivePanel.Trigger_ButtonClick_Close();
+        }
+        else if (button == "buy")
+        {
+            Scene.BoostOfferPanel.Trigger_ButtonClick_Buy();
+        }
+        else
+        {
+            Scene.BoostOfferPanel.Trigger_ButtonClick_Close();
+        }
+        return Offer(panel);
+    }
+
+    /// <summary>
+    /// What the offer shows, how the last purchase ended, and the game state.
+    /// </summary>
+    public string Offer(string panel)
+    {
+        PanelInAppPurchaseStatus status = Scene.StatusPanel;
+        string purchase = status.gameObject.activeSelf ? $"{status.state} \"{status.Text_Message.text}\"" : "none";
+        string shown = panel == "revive"
+            ? $"coins={Scene.RevivePanel.Text_Coins.text} price={Scene.RevivePanel.Text_Price.text} header={Scene.RevivePanel.Text_Header.text}"
+                + $" banner={Scene.RevivePanel.Banner_RemoveAds.activeSelf} x={Scene.RevivePanel.Container_ReviveCoins.anchoredPosition.x}"
+            : $"coins={Scene.BoostOfferPanel.Text_Coins.text} price={Scene.BoostOfferPanel.Text_Price.text}";
+        Component component = panel == "revive" ? Scene.RevivePanel : Scene.BoostOfferPanel;
+        return $"{panel} {shown} animator={component.GetComponent<Animator>().state} purchase={purchase} game={SceneGame.gameState}";
     }
 
     public int LiveBullets()
@@ -105,6 +160,7 @@ public class Play
         return $"game={SceneGame.gameState} char={player.charState} hand={player.handState}"
             + $" health={player.Panel_HealthBar.healthValue:0}/{player.Panel_HealthBar.healthMax:0}"
             + $" mana={player.Panel_PlayerMana.manaValue:0}/{player.Panel_PlayerMana.manaMax:0}"
-            + $" bullets={LiveBullets()} shield={player.Item_Shield.shieldState}";
+            + $" bullets={LiveBullets()} shield={player.Item_Shield.shieldState}"
+            + (Scene.RevivePanel.gameObject.activeSelf ? " | " + Offer("revive") : string.Empty);
     }
 }

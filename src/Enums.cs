@@ -270,3 +270,10 @@ public enum ShieldState
 	PASSIVE,
 	ACTIVE
 }
+
+public enum InAppProduct
+{
+	REVIVE_PURCHASE1,
+	REVIVE_PURCHASE2,
+	REVIVE_PURCHASECOINS
+}

@@ -25,6 +25,7 @@ public class ManagerGame : MonoBehaviour
 	List<DataHeroBaseStats> _arrayHeroStats;
 	List<DataWandBaseStats> _arrayWandStats;
 	List<DataSpellBaseStats> _arraySpellStats;
+	List<DataInAppAction> _arrayInAppActions;
 
 	void Awake()
 	{
@@ -73,6 +74,14 @@ public class ManagerGame : MonoBehaviour
 		for (int i = 0; i < data["SpellsStats"].Count; i++) {
 			JSONNode node = data["SpellsStats"][i];
 			_arraySpellStats.Add(DataSpellBaseStats.Create(Parse<SpellStatsType>(node["spellStatsType"]), node["manaCost"].AsFloat, node["damageMin"].AsFloat, node["damageMax"].AsFloat, node["costGold"].AsInt, node["costCrystals"].AsInt, node["manaCostType"].AsInt));
+		}
+
+		// One offer per product of the catalog, with the product's coins as its price entry.
+		_arrayInAppActions = new List<DataInAppAction>();
+		foreach (InAppProduct product in Enum.GetValues<InAppProduct>()) {
+			DataInAppAction dataInAppAction = DataInAppAction.Create(product);
+			dataInAppAction.AddDataPrice(RewardTypes.RandCoins, RewardValues.NONE, InAppValue.GetInApp(product).Coins);
+			_arrayInAppActions.Add(dataInAppAction);
 		}
 
 		JSONNode stats = data["GameStats"];
@@ -139,6 +148,11 @@ public class ManagerGame : MonoBehaviour
 	public DataSpell GetSpellByID(Spells spellID)
 	{
 		return arraySpells.Find(item => item.SpellID == spellID);
+	}
+
+	public DataInAppAction GetDataInAppAction(InAppProduct product)
+	{
+		return _arrayInAppActions.Find(item => item.product == product);
 	}
 
 	public DataHeroBaseStats GetHeroStats(CharStatsType charStatsType)

@@ -20,6 +20,7 @@ public class SceneGame : MonoBehaviour
 	public Wands wandID;
 	public Spells spellID;
 	public Vector3 startPosition;
+	public PanelNotEnoughCoins Panel_NotEnoughCoins;
 
 	void Awake()
 	{
@@ -50,10 +51,14 @@ public class SceneGame : MonoBehaviour
 		ItemPlayer.Instance.EnterFrame(Time.deltaTime);
 	}
 
+	/// <summary>
+	/// At game over the revive offer opens.
+	/// </summary>
 	public void CallBackPlayer(string action, string value, object data)
 	{
 		if (action == "GameOver") {
 			gameState = GameState.GAME_OVER;
+			Panel_NotEnoughCoins.gameObject.SetActive(true);
 		}
 	}
 
