@@ -12,6 +12,12 @@ public class GameScene
     public readonly PanelNotEnoughCoins RevivePanel;
     public readonly PanelNotEnoughCoinsForBoost BoostOfferPanel;
     public readonly PanelInAppPurchaseStatus StatusPanel;
+    public readonly PanelLevel LevelPanel;
+    public readonly PanelLevelUp LevelUpPanel;
+    public readonly PanelNewItems NewItemsPanel;
+    public readonly Text NewItemsLevel;
+    public readonly Text NewItemsAvailable;
+    public readonly NotificationItem NewItemsNotification;
 
     /// <summary>
     /// A new play session: the objects are built under an inactive root, their fields set, then
@@ -29,6 +35,7 @@ public class GameScene
         sounds.Source_Effect = Add<AudioSource>(sounds.gameObject, "Effect");
         sounds.Source_Effect2 = Add<AudioSource>(sounds.gameObject, "Effect2");
 
+        Add<DoorsGlobal>(Root, "DoorsGlobal");
         Add<ManagerAds>(Root, "ManagerAds");
         Add<ManagerPurchase>(Root, "ManagerPurchase");
 
@@ -53,6 +60,26 @@ public class GameScene
         Player.Panel_HealthBar = BuildHealthBar(canvas);
         Player.Panel_PlayerMana = BuildManaBar(canvas);
         EnemyBullet = Add<ItemBullet>(Root, "EnemyBullet");
+        LevelPanel = BuildLevelBar(canvas);
+
+        LevelUpPanel = Add<PanelLevelUp>(canvas, "Panel_LevelUp");
+        LevelUpPanel.animatorPanelLevelUp = LevelUpPanel.gameObject.AddComponent<Animator>();
+        LevelUpPanel.animatorPanelLevelUp.controller["Show"] = "LevelUp_Show";
+        LevelUpPanel.animatorPanelLevelUp.controller["Hide"] = "LevelUp_Hide";
+        LevelUpPanel.GO_Content = Child(LevelUpPanel.gameObject, "Content");
+        LevelUpPanel.Image_Glow = Child(LevelUpPanel.GO_Content, "Image_Glow");
+        LevelUpPanel.Text_LevelUp = Child(LevelUpPanel.GO_Content, "Text_LevelUp");
+        LevelUpPanel.LevelItem = Child(LevelUpPanel.GO_Content, "LevelItem");
+        LevelUpPanel.Text_Level = Add<Text>(LevelUpPanel.LevelItem, "Text_Level");
+
+        NewItemsPanel = Panel<PanelNewItems>(canvas, "Panel_NewItems");
+        NewItemsLevel = Add<Text>(NewItemsPanel.gameObject, "Text_Level");
+        NewItemsAvailable = Add<Text>(NewItemsPanel.gameObject, "Text_NewItemsAvailable");
+        NewItemsNotification = Add<NotificationItem>(NewItemsPanel.gameObject, "Notification");
+        NewItemsNotification.Text_Value = Add<Text>(NewItemsNotification.gameObject, "Text_Value");
+        Engine.SetField(NewItemsPanel, "Text_Level", NewItemsLevel);
+        Engine.SetField(NewItemsPanel, "Text_NewItemsAvailable", NewItemsAvailable);
+        Engine.SetField(NewItemsPanel, "notification", NewItemsNotification);
 
         SceneGame sceneGame = Add<SceneGame>(Root, "SceneGame");
         sceneGame.charID = charID;
@@ -156,6 +183,31 @@ public class GameScene
             itemChar.Blow_System.arrayPieces.Add(piece);
         }
         return prefab;
+    }
+
+    static PanelLevel BuildLevelBar(GameObject canvas)
+    {
+        PanelLevel level = Add<PanelLevel>(canvas, "Panel_Level");
+        level.GO_Content = Child(level.gameObject, "Content");
+        level.GO_Content.AddComponent<CanvasGroup>();
+        level.Background = Child(level.GO_Content, "Background");
+        level.ItemLevelFrom = Add<ItemLevel>(level.GO_Content, "ItemLevelFrom");
+        level.ItemLevelFrom.Text_Level = Add<Text>(level.ItemLevelFrom.gameObject, "Text_Level");
+        level.ItemLevelTo = Add<ItemLevel>(level.GO_Content, "ItemLevelTo");
+        level.ItemLevelTo.Text_Level = Add<Text>(level.ItemLevelTo.gameObject, "Text_Level");
+        level.ItemLine = Child(level.GO_Content, "ItemLine");
+        level.LineBack = Add<Image>(level.ItemLine, "LineBack");
+        level.LineProgress = Rect(level.ItemLine, "LineProgress", 850, 10).gameObject.AddComponent<Image>();
+        level.GO_ContainerChests = Child(level.ItemLine, "Chests");
+        level.PlayerPoint = Rect(level.ItemLine, "PlayerPoint", 40, 40);
+        level.PlayerCurrent = Add<Image>(level.PlayerPoint.gameObject, "PlayerCurrent").gameObject;
+        level.PlayerKilled = Add<Image>(level.PlayerPoint.gameObject, "PlayerKilled").gameObject;
+
+        GameObject chest = Prefab("ItemChestOnLine");
+        chest.AddComponent<ItemChestOnLine>().canvasGroup = chest.AddComponent<CanvasGroup>();
+        Resources.Register("UI/ItemChestOnLine", chest);
+        level.prefabChest = chest;
+        return level;
     }
 
     static ItemShield BuildShield(GameObject player)

@@ -1,18 +1,23 @@
 // The stand-in host's player: runs frames of the battle scene and feeds it the events of the
 // play command, one a line; after each it tells what the event changed.
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using UnityEngine;
+using UnityEngine.SceneManagement;
+using UnityEngine.UI;
 
 public class Play
 {
     public const float FrameTime = 1 / 60f;
     public readonly GameScene Scene;
+    Func<string> _view;
 
     public Play(Chars charID = Chars.dumbledore, Wands wandID = Wands.ron, Spells spellID = Spells.s04)
     {
         Scene = new GameScene(charID, wandID, spellID);
         Engine.Frame(FrameTime);
+        _view = Battle;
     }
 
     /// <summary>
@@ -40,11 +45,14 @@ public class Play
         float Number(int i) => float.Parse(words[i], CultureInfo.InvariantCulture);
         bool On() => words[words.Length - 1] == "on";
         ItemPlayer player = Scene.Player;
+        PanelLevel level = Scene.LevelPanel;
+        DataLevel DataLevelOf(int number) => ManagerGame.Instance.arrayLevels[number - 1];
         switch (words[0])
         {
             case "wait":
+                // Tells what the frames changed in the view of the last event.
                 Frames(Number(1));
-                return Battle();
+                return _view();
             case "down":
                 Input.mousePosition = new Vector3(Number(1), Number(2), 0);
                 Input.SetMouseButton(true);
@@ -81,6 +89,33 @@ public class Play
             case "sweep":
                 Frames(Number(1), () => player.MoveAim(1));
                 return Battle() + $" aim={player.aimAngle:0.##} direction={player.aimDirection}";
+            case "level":
+                level.SetData(DataLevelOf((int)Number(1)));
+                return View(Level);
+            case "progress":
+                return $"chest={level.SetToLine(Number(1))} index={level.CurrentChestIndex}";
+            case "nextchest":
+                if (level.CurrentChestIndex < 0)
+                {
+                    return "no chest pending";
+                }
+                // The game's part: the player gets the chest.
+                level.dataLevel.ArrayDataChest[level.CurrentChestIndex].ChestTaken = true;
+                level.NextChest();
+                return $"index={level.CurrentChestIndex} " + View(Level);
+            case "levelup":
+                level.LevelUp(DataLevelOf((int)Number(1)));
+                Scene.LevelUpPanel.Activate((int)Number(1));
+                return View(Level);
+            case "lost":
+                level.Animate(2);
+                return View(Level);
+            case "finish":
+                level.SetToFinishState();
+                return View(Level);
+            case "playerlevel":
+                ManagerGame.Instance.Player.Level = (int)Number(1);
+                return $"playerLevel={ManagerGame.Instance.Player.Level}";
             case "online":
             case "offline":
                 Application.internetReachability = words[0] == "online" ? NetworkReachability.ReachableViaLocalAreaNetwork : NetworkReachability.NotReachable;
@@ -101,15 +136,20 @@ public class Play
     /// </summary>
     string Show(string panel)
     {
-        Component component = panel == "revive" ? Scene.RevivePanel : Scene.BoostOfferPanel;
+        Component component = panel == "revive" ? Scene.RevivePanel : panel == "newitems" ? Scene.NewItemsPanel : Scene.BoostOfferPanel;
         component.gameObject.SetActive(false);
         component.gameObject.SetActive(true);
         component.GetComponent<Animator>().state = "Open";
-        return Offer(panel);
+        return panel == "newitems" ? View(NewItems) : View(() => Offer(panel));
     }
 
     string Click(string panel, string button)
     {
+        if (panel == "newitems")
+        {
+            if (button == "show") Scene.NewItemsPanel.Trigger_ButtonClick_ShowNewItems(); else Scene.NewItemsPanel.Trigger_ButtonClick_Close();
+            return View(NewItems);
+        }
         if (panel == "revive")
         {
             if (button == "buy") Scene.RevivePanel.Trigger_ButtonClick_Buy(); else Scene.RevivePanel.Trigger_ButtonClick_Close();
@@ -122,7 +162,45 @@ public class Play
         {
             Scene.BoostOfferPanel.Trigger_ButtonClick_Close();
         }
-        return Offer(panel);
+        return View(() => Offer(panel));
+    }
+
+    string View(Func<string> view)
+    {
+        _view = view;
+        return view();
+    }
+
+    /// <summary>
+    /// The level bar's numbers, chests (id, x and alpha), line colour, player marker and panel
+    /// (alpha and y), and the level-up pop-up.
+    /// </summary>
+    public string Level()
+    {
+        PanelLevel level = Scene.LevelPanel;
+        var chests = new List<string>();
+        Transform container = level.GO_ContainerChests.transform;
+        for (int i = 0; i < container.childCount; i++)
+        {
+            Transform chest = container.GetChild(i);
+            if (chest.gameObject.activeSelf)
+            {
+                ItemChestOnLine item = chest.GetComponent<ItemChestOnLine>();
+                chests.Add($"{item.chestID}@{chest.localPosition.x:0.#}:{item.canvasGroup.alpha:0.##}");
+            }
+        }
+        CanvasGroup content = level.GO_Content.GetComponent<CanvasGroup>();
+        PanelLevelUp levelUp = Scene.LevelUpPanel;
+        return $"level {level.ItemLevelFrom.Text_Level.text}>{level.ItemLevelTo.Text_Level.text} chests=[{string.Join(" ", chests)}]"
+            + $" line={level.LineProgress.color} player={(level.PlayerCurrent.activeSelf ? "current" : "killed")} icon={level.PlayerCurrent.GetComponent<Image>().color}"
+            + $" panel={content.alpha:0.##}@{level.GO_Content.GetComponent<RectTransform>().anchoredPosition.y:0.#}"
+            + $" | levelup {levelUp.Text_Level.text} {levelUp.animatorPanelLevelUp.state} shown={levelUp.GO_Content.activeSelf}";
+    }
+
+    public string NewItems()
+    {
+        return $"newitems level={Scene.NewItemsLevel.text} \"{Scene.NewItemsAvailable.text}\" notification={Scene.NewItemsNotification.Text_Value.text}"
+            + $" animator={Scene.NewItemsPanel.GetComponent<Animator>().state} scene={SceneManager.loadedScene ?? "none"}";
     }
 
     /// <summary>

@@ -19,8 +19,10 @@ public class ManagerGame : MonoBehaviour
 	public DataGameStats GameStats;
 	public DataPlayer Player;
 	public List<DataChar> arrayChars;
+	public List<DataChar> arrayCharsShop;
 	public List<DataWand> arrayWands;
 	public List<DataSpell> arraySpells;
+	public List<DataLevel> arrayLevels;
 
 	List<DataHeroBaseStats> _arrayHeroStats;
 	List<DataWandBaseStats> _arrayWandStats;
@@ -43,6 +45,7 @@ public class ManagerGame : MonoBehaviour
 			dataChar.StatsType = Parse<CharStatsType>(node["charStatsType"]);
 			arrayChars.Add(dataChar);
 		}
+		arrayCharsShop = arrayChars.FindAll(item => item.CharType == CharTypes.Player);
 		arrayWands = new List<DataWand>();
 		for (int i = 0; i < data["Wands"].Count; i++) {
 			JSONNode node = data["Wands"][i];
@@ -58,6 +61,16 @@ public class ManagerGame : MonoBehaviour
 			dataSpell.SpellID = Parse<Spells>(node["spellID"]);
 			dataSpell.StatsType = Parse<SpellStatsType>(node["spellStatsType"]);
 			arraySpells.Add(dataSpell);
+		}
+
+		arrayLevels = new List<DataLevel>();
+		for (int i = 0; i < data["Levels"].Count; i++) {
+			JSONNode node = data["Levels"][i];
+			DataLevel dataLevel = DataLevel.Create(node["level"].AsInt, node["time"].AsInt);
+			for (int j = 0; j < node["chests"].Count; j++) {
+				dataLevel.ArrayDataChest.Add(DataLineChest.Create(Parse<Chests>(node["chests"][j]["chestID"]), node["chests"][j]["percent"].AsFloat));
+			}
+			arrayLevels.Add(dataLevel);
 		}
 
 		_arrayHeroStats = new List<DataHeroBaseStats>();
@@ -133,6 +146,18 @@ public class ManagerGame : MonoBehaviour
 			list.Add(node[i].AsFloat);
 		}
 		return list;
+	}
+
+	/// <summary>
+	/// Heroes, wands and spells that the player can open since reaching this level.
+	/// </summary>
+	public int NewChars { get { return CountNew(arrayCharsShop); } }
+	public int NewWands { get { return CountNew(arrayWands); } }
+	public int NewSpells { get { return CountNew(arraySpells); } }
+
+	int CountNew<T>(List<T> products) where T : DataProduct
+	{
+		return products.FindAll(item => item.ProductState == ProductStates.Closed && item.Level == Player.Level).Count;
 	}
 
 	public DataChar GetCharByID(Chars charID)

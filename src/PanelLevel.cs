@@ -282,13 +282,13 @@ public class PanelLevel : MonoBehaviour
     public int CurrentChestIndex { get => _currentChestIndex; }
     
     /// <summary>
-    /// Sets the color of both player icons but keeps the alpha of the killed icon on both of them.
+    /// Sets the color of both player icons; each keeps its own alpha.
     /// </summary>
     public void SetColor(Color color)
     {
         float a = PlayerKilled.GetComponent<Image>().color.a;
         PlayerKilled.GetComponent<Image>().color = new Color(color.r, color.g, color.b, a);
-        a = PlayerKilled.GetComponent<Image>().color.a;
+        a = PlayerCurrent.GetComponent<Image>().color.a;
         PlayerCurrent.GetComponent<Image>().color = new Color(color.r, color.g, color.b, a);
     }
 }
