@@ -18,6 +18,15 @@ public class GameScene
     public readonly Text NewItemsLevel;
     public readonly Text NewItemsAvailable;
     public readonly NotificationItem NewItemsNotification;
+    public readonly ItemScroller Scroller;
+    public readonly ItemStand Stand;
+    public readonly ItemStandTower Tower;
+    public static readonly Color Selected = Color.white;
+    public static readonly Color Unlocked = new Color(0, 1, 0);
+    public static readonly Color Unlockable = new Color(1, 0.8f, 0);
+    public static readonly Color Locked = new Color(0.5f, 0.5f, 0.5f);
+    readonly GameObject _canvas;
+    readonly GameObject _dot;
 
     /// <summary>
     /// A new play session: the objects are built under an inactive root, their fields set, then
@@ -40,6 +49,7 @@ public class GameScene
         Add<ManagerPurchase>(Root, "ManagerPurchase");
 
         GameObject canvas = Child(Root, "Canvas");
+        _canvas = canvas;
         StatusPanel = Add<PanelInAppPurchaseStatus>(canvas, "Panel_InAppPurchaseStatus");
         StatusPanel.Text_Message = StatusPanel.gameObject.AddComponent<Text>();
         StatusPanel.gameObject.SetActive(false);
@@ -81,6 +91,23 @@ public class GameScene
         Engine.SetField(NewItemsPanel, "Text_NewItemsAvailable", NewItemsAvailable);
         Engine.SetField(NewItemsPanel, "notification", NewItemsNotification);
 
+        _dot = Prefab("Dot");
+        ((RectTransform)_dot.transform).sizeDelta = new Vector2(20, 20);
+        Add<Image>(_dot, "Foreground").color = new Color(1, 1, 1, 0);
+        Resources.Register("UI/Dot", _dot);
+        Scroller = Add<ItemScroller>(Root, "Scroller");
+        Scroller.tr = Scroller.transform;
+        Stand = Add<ItemStand>(Root, "Stand");
+        Stand.GO_Broom = Add<SpriteRenderer>(Stand.gameObject, "Broom").gameObject;
+        Tower = Add<ItemStandTower>(Root, "Tower");
+        Tower.Top = Child(Tower.gameObject, "Top").transform;
+        Tower.Ring = Child(Tower.gameObject, "Ring").transform;
+        Tower.Column = Add<SpriteRenderer>(Tower.gameObject, "Column");
+        Tower.Column.transform.localPosition = new Vector3(0, -1, 0);
+        Tower.Column.size = new Vector2(1, 1);
+        Tower.Bottom = Child(Tower.gameObject, "Bottom").transform;
+        Tower.columnYCut = 0.5f;
+
         SceneGame sceneGame = Add<SceneGame>(Root, "SceneGame");
         sceneGame.charID = charID;
         sceneGame.wandID = wandID;
@@ -88,6 +115,26 @@ public class GameScene
         sceneGame.startPosition = new Vector3(-6, -1, 0);
         sceneGame.Panel_NotEnoughCoins = RevivePanel;
         Root.SetActive(true);
+    }
+
+    /// <summary>
+    /// A shop pager of the type Char, Wand, Spell or Chest, with its dot prefab and colours; its
+    /// selection marker lies beside the dots, in the same holder.
+    /// </summary>
+    public ScrollPager Pager(string itemType)
+    {
+        GameObject holder = Child(_canvas, "Pager");
+        GameObject pager = Child(holder, "ScrollPager");
+        pager.AddComponent<HorizontalLayoutGroup>().spacing = 10;
+        ScrollPager scrollPager = pager.AddComponent<ScrollPager>();
+        Engine.SetField(scrollPager, "_itemType", itemType);
+        Engine.SetField(scrollPager, "_prefabDot", _dot);
+        Engine.SetField(scrollPager, "RectTransform_Selection", Rect(holder, "Selection", 20, 20));
+        Engine.SetField(scrollPager, "SelectedColor", Selected);
+        Engine.SetField(scrollPager, "UnlockedColor", Unlocked);
+        Engine.SetField(scrollPager, "UnlockableColor", Unlockable);
+        Engine.SetField(scrollPager, "LockedColor", Locked);
+        return scrollPager;
     }
 
     public static GameObject Child(GameObject parent, string name)

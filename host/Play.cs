@@ -12,6 +12,7 @@ public class Play
     public const float FrameTime = 1 / 60f;
     public readonly GameScene Scene;
     Func<string> _view;
+    ScrollPager _pager;
 
     public Play(Chars charID = Chars.dumbledore, Wands wandID = Wands.ron, Spells spellID = Spells.s04)
     {
@@ -116,6 +117,29 @@ public class Play
             case "playerlevel":
                 ManagerGame.Instance.Player.Level = (int)Number(1);
                 return $"playerLevel={ManagerGame.Instance.Player.Level}";
+            case "pager":
+                return Pager(words[1]);
+            case "page":
+                _pager.SelectPage((int)Number(1));
+                _pager.UpdatePager((int)Number(1));
+                return View(Dots);
+            case "selectchest":
+                Shop.SelectChest((int)Number(1));
+                return View(Dots);
+            case "scroller":
+                Scene.Scroller.ScrollBy(Number(1), Number(2));
+                for (int i = 0; i < 36000 && Scene.Scroller.state == 1; i++)
+                {
+                    Engine.Frame(FrameTime);
+                    Scene.Scroller.EnterFrame();
+                }
+                return $"scroller x={Scene.Scroller.tr.position.x:0.###} state={Scene.Scroller.state}";
+            case "stand":
+                Scene.Stand.Activate(new Vector3(Number(1), Number(2), 0));
+                return $"stand at={Scene.Stand.transform.position} height={Scene.Stand.Height:0.###} broom={Scene.Stand._spriteRenderer.color}";
+            case "tower":
+                Scene.Tower.Activate(new Vector3(Number(1), Number(2), 0));
+                return $"tower at={Scene.Tower.transform.position} height={Scene.Tower.Height:0.###} column={Scene.Tower.Column.size.y:0.###} bottom={Scene.Tower.Bottom.localPosition.y:0.###}";
             case "online":
             case "offline":
                 Application.internetReachability = words[0] == "online" ? NetworkReachability.ReachableViaLocalAreaNetwork : NetworkReachability.NotReachable;
@@ -163,6 +187,38 @@ public class Play
             Scene.BoostOfferPanel.Trigger_ButtonClick_Close();
         }
         return View(() => Offer(panel));
+    }
+
+    /// <summary>
+    /// A new pager of that type in place of the last, with one dot per product.
+    /// </summary>
+    string Pager(string type)
+    {
+        if (_pager != null)
+        {
+            UnityEngine.Object.Destroy(_pager.transform.parent.gameObject);
+        }
+        ManagerGame game = ManagerGame.Instance;
+        int count = type == "char" ? game.arrayCharsShop.Count : type == "wand" ? game.arrayWands.Count : type == "spell" ? game.arraySpells.Count : game.arrayChests.Count;
+        _pager = Scene.Pager(char.ToUpper(type[0]) + type.Substring(1));
+        _pager.Init(count);
+        return View(Dots);
+    }
+
+    /// <summary>
+    /// The pager's dots by colour name, and the selection marker's x.
+    /// </summary>
+    public string Dots()
+    {
+        var dots = new List<string>();
+        for (int i = 0; i < _pager.transform.childCount; i++)
+        {
+            Color color = _pager.transform.GetChild(i).GetComponentInChildren<Image>().color;
+            dots.Add(color.Equals(GameScene.Selected) ? "Selected" : color.Equals(GameScene.Unlocked) ? "Unlocked"
+                : color.Equals(GameScene.Unlockable) ? "Unlockable" : color.Equals(GameScene.Locked) ? "Locked" : "blank");
+        }
+        var marker = (RectTransform)_pager.transform.parent.Find("Selection");
+        return $"dots=[{string.Join(" ", dots)}] marker={marker.anchoredPosition.x}";
     }
 
     string View(Func<string> view)

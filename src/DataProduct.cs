@@ -32,3 +32,9 @@ public class DataSpell : DataProduct
 	public Spells SpellID;
 	public SpellStatsType StatsType;
 }
+
+[System.Serializable]
+public class DataChest : DataProduct
+{
+	public Chests ChestID;
+}

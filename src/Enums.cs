@@ -277,3 +277,9 @@ public enum InAppProduct
 	REVIVE_PURCHASE2,
 	REVIVE_PURCHASECOINS
 }
+
+public enum StandType
+{
+	Stand,
+	Tower
+}

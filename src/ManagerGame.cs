@@ -22,6 +22,7 @@ public class ManagerGame : MonoBehaviour
 	public List<DataChar> arrayCharsShop;
 	public List<DataWand> arrayWands;
 	public List<DataSpell> arraySpells;
+	public List<DataChest> arrayChests;
 	public List<DataLevel> arrayLevels;
 
 	List<DataHeroBaseStats> _arrayHeroStats;
@@ -61,6 +62,14 @@ public class ManagerGame : MonoBehaviour
 			dataSpell.SpellID = Parse<Spells>(node["spellID"]);
 			dataSpell.StatsType = Parse<SpellStatsType>(node["spellStatsType"]);
 			arraySpells.Add(dataSpell);
+		}
+
+		// Chests are bought each time, so none is ever opened.
+		arrayChests = new List<DataChest>();
+		for (int i = 0; i < data["Chests"].Count; i++) {
+			DataChest dataChest = ReadProduct<DataChest>(data["Chests"][i], new JSONArray(), "chestID");
+			dataChest.ChestID = Parse<Chests>(data["Chests"][i]["chestID"]);
+			arrayChests.Add(dataChest);
 		}
 
 		arrayLevels = new List<DataLevel>();
