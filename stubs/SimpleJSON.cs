@@ -11,7 +11,7 @@ namespace SimpleJSON
     {
         public static JSONNode Parse(string text)
         {
-            return JSONNode.Wrap(JsonNode.Parse(text));
+            return new JSONNode(JsonNode.Parse(text));
         }
     }
 
@@ -25,23 +25,18 @@ namespace SimpleJSON
             this.node = node;
         }
 
-        internal static JSONNode Wrap(JsonNode node)
-        {
-            return node is JsonArray ? new JSONArray(node) : new JSONNode(node);
-        }
-
         /// <summary>
         /// A missing key reads as an empty node: Value "", AsInt 0, Count 0.
         /// </summary>
         public JSONNode this[string key]
         {
-            get { return Wrap(node is JsonObject o ? o[key] : null); }
+            get { return new JSONNode(node is JsonObject o ? o[key] : null); }
             set { node.AsObject()[key] = value?.node; }
         }
 
         public JSONNode this[int index]
         {
-            get { return Wrap(node.AsArray()[index]); }
+            get { return new JSONNode(node.AsArray()[index]); }
         }
 
         public string Value
@@ -71,11 +66,6 @@ namespace SimpleJSON
             get { return (int)AsDouble; }
         }
 
-        public JSONArray AsArray
-        {
-            get { return this as JSONArray; }
-        }
-
         public int Count
         {
             get { return node is JsonArray a ? a.Count : node is JsonObject o ? o.Count : 0; }
@@ -94,10 +84,6 @@ namespace SimpleJSON
     public class JSONArray : JSONNode
     {
         public JSONArray() : base(new JsonArray())
-        {
-        }
-
-        internal JSONArray(JsonNode node) : base(node)
         {
         }
 

@@ -71,12 +71,10 @@ namespace UnityEngine
 
     public struct Rect
     {
-        public Vector2 position;
         public Vector2 size;
 
         public Rect(float x, float y, float width, float height)
         {
-            position = new Vector2(x, y);
             size = new Vector2(width, height);
         }
     }
