@@ -58,38 +58,38 @@ public class Play
                 Input.mousePosition = new Vector3(Number(1), Number(2), 0);
                 Input.SetMouseButton(true);
                 Engine.Frame(FrameTime);
-                return Battle();
+                return View(Battle);
             case "up":
                 Input.SetMouseButton(false);
                 Engine.Frame(FrameTime);
-                return Battle();
+                return View(Battle);
             case "hit":
                 // The physics' part: an enemy bullet of that power reaches the player.
                 Scene.EnemyBullet.Activate(180, Number(1), player.transform.position, Spells.s09, 20, false);
                 player.Hit(BulletHit.Body, Scene.EnemyBullet);
-                return Battle();
+                return View(Battle);
             case "scroll":
                 player.ScrollBy(Number(1));
                 for (int i = 0; i < 3600 && player.charState == CharState.SCROLL; i++)
                 {
                     Engine.Frame(FrameTime);
                 }
-                return Battle() + $" x={player.transform.position.x:0.##}";
+                return View(Battle) + $" x={player.transform.position.x:0.##}";
             case "boost":
                 ManagerGame.Instance.Player.SetBoostState(Enum.Parse<Boosts>(words[1]), On() ? BoostState.ACTIVE : BoostState.PASSIVE);
-                return Battle() + $" healthRegen={player.Panel_HealthBar.fillRate} manaRegen={player.Panel_PlayerMana.fillRate} frost={player._itemSpell.hasFrost}";
+                return View(Battle) + $" healthRegen={player.Panel_HealthBar.fillRate} manaRegen={player.Panel_PlayerMana.fillRate} frost={player._itemSpell.hasFrost}";
             case "tutorial":
                 player.tutorialMode = On();
-                return Battle() + $" tutorial={player.tutorialMode}";
+                return View(Battle) + $" tutorial={player.tutorialMode}";
             case "ready":
                 player.ReadyFromTutorial();
-                return Battle() + $" tutorial={player.tutorialMode}";
+                return View(Battle) + $" tutorial={player.tutorialMode}";
             case "aim":
                 player.SetAim(Number(1));
-                return Battle() + $" aim={player.aimAngle:0.##} direction={player.aimDirection}";
+                return View(Battle) + $" aim={player.aimAngle:0.##} direction={player.aimDirection}";
             case "sweep":
                 Frames(Number(1), () => player.MoveAim(1));
-                return Battle() + $" aim={player.aimAngle:0.##} direction={player.aimDirection}";
+                return View(Battle) + $" aim={player.aimAngle:0.##} direction={player.aimDirection}";
             case "level":
                 level.SetData(DataLevelOf((int)Number(1)));
                 return View(Level);
