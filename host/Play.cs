@@ -91,7 +91,9 @@ public class Play
                 Frames(Number(1), () => player.MoveAim(1));
                 return View(Battle) + $" aim={player.aimAngle:0.##} direction={player.aimDirection}";
             case "level":
+                // The game's part when a level starts: the bar takes the level and fades in.
                 level.SetData(DataLevelOf((int)Number(1)));
+                level.Animate(3);
                 return View(Level);
             case "progress":
                 return $"chest={level.SetToLine(Number(1))} index={level.CurrentChestIndex}";

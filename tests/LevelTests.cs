@@ -52,9 +52,9 @@ public class LevelTests
         _play.Handle("lost");
         Assert.Contains("player=killed icon=RGBA(1, 0, 0, 1)", _play.Handle("wait 0.2"));
         Assert.Equal(new Color(1, 0, 0, 0.5f), Bar.PlayerKilled.GetComponent<Image>().color);
-        Assert.Contains("icon=RGBA(1, 1, 1, 1)", _play.Handle("wait 0.6"));
+        Assert.Contains("icon=RGBA(1, 1, 1, 1) panel=1@0", _play.Handle("wait 0.6"));
 
-        Assert.Contains("panel=0@0", _play.Handle("finish"));
+        Assert.Contains("panel=1@0", _play.Handle("finish"));
         Assert.Contains("player=killed icon=RGBA(1, 1, 1, 1) panel=1@320", _play.Handle("wait 0.8"));
     }
 
