@@ -181,7 +181,7 @@ public class PanelLevel : MonoBehaviour
             // Stops any fade still running before a new one starts, so two tweens never fight over
             // alpha.
             DOTween.Kill(cg);
-            Sequence sequence = DOTween.Sequence();
+            Sequence sequence = DOTween.Sequence().SetTarget(cg);
             sequence.AppendInterval(0.3f);
             sequence.Append(cg.DOFade(1, 0.2f));
         }
@@ -200,7 +200,7 @@ public class PanelLevel : MonoBehaviour
         RectTransform PanelRT = GO_Content.GetComponent<RectTransform>();
         PanelRT.anchoredPosition = new Vector2(0, 0);
         DOTween.Kill(cg);
-        Sequence sequence = DOTween.Sequence();
+        Sequence sequence = DOTween.Sequence().SetTarget(cg);
         sequence.Append(cg.DOFade(0, 0.2f));
         sequence.AppendInterval(0.3f);
         sequence.Append(cg.DOFade(1, 0.2f));

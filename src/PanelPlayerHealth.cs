@@ -49,8 +49,8 @@ public class PanelPlayerHealth : MonoBehaviour
 	}
 
 	/// <summary>
-	/// arrayLines[0] is the template mark and must be set. Marks added earlier stay in the list and
-	/// are only hidden, so each call adds new copies for every mark after the first.
+	/// arrayLines[0] is the template mark and must be set. Marks added earlier stay in the list,
+	/// hidden, and are used again before new copies are made.
 	/// </summary>
 	public void CreateLines()
 	{
@@ -84,10 +84,14 @@ public class PanelPlayerHealth : MonoBehaviour
 		RectTransform rectTransform = rectTransformHealth;
 		for (int i = 0; i < lineCount; i++)
 		{
-			if (0 < i)
+			if (arrayLines.Count <= i)
 			{
 				rectTransform = Instantiate(rectTransformHealth, Container_Lines);
 				arrayLines.Add(rectTransform);
+			}
+			else
+			{
+				rectTransform = arrayLines[i];
 			}
 			// Marks start one step in, so no mark sits at zero.
 			rectTransform.anchoredPosition = new Vector2(stepLenght * (i + 1), 0);

@@ -104,6 +104,8 @@ public class BattleTests
         health.FillHealth(4100, 0);
         health.CreateLines();
         Assert.Equal(new[] { 195.12f, 390.24f }, health.arrayLines.Where(line => line.gameObject.activeSelf).Select(line => (float)System.Math.Round(line.anchoredPosition.x, 2)));
+        health.CreateLines();
+        Assert.Equal(2, health.arrayLines.Count);
 
         health.FillHealth(4000, 0);
         health.CreateLines();

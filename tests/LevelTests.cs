@@ -56,6 +56,11 @@ public class LevelTests
 
         Assert.Contains("panel=1@0", _play.Handle("finish"));
         Assert.Contains("player=killed icon=RGBA(1, 1, 1, 1) panel=1@320", _play.Handle("wait 0.8"));
+
+        _play.Handle("finish");
+        _play.Handle("wait 0.1");
+        _play.Handle("level 3");
+        Assert.Contains("player=current icon=RGBA(1, 1, 1, 1) panel=1@0", _play.Handle("wait 0.8"));
     }
 
     [Fact]
