@@ -42,7 +42,7 @@ public class ItemSpell : MonoBehaviour
     ItemBullet CreateBullet()
     {
         ItemBullet script;
-        GameObject o = Instantiate(prefabBullet, transform) as GameObject;
+        GameObject o = Instantiate(prefabBullet, transform);
         o.transform.position = Vector3.zero;
 
         script = o.GetComponent<ItemBullet>();
@@ -101,5 +101,5 @@ public class ItemSpell : MonoBehaviour
 
     }
 
-    public bool IsDone { get { return _arrayLive.Count == 0 ? true : false; } }
+    public bool IsDone { get { return _arrayLive.Count == 0; } }
 }
