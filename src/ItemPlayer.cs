@@ -214,7 +214,7 @@ public class ItemPlayer : Character
 
     public void SetArmAngle(Vector2 touchPosition)
     {
-        touchPosition = UnityEngine.Camera.main.ScreenToWorldPoint(touchPosition);
+        touchPosition = Camera.main.ScreenToWorldPoint(touchPosition);
         Vector2 dir = (Vector2)(_trArm.position) - touchPosition;
         // Y is negated before Atan2, and the result is turned into 180 minus it, to match the
         // arm's local rotation convention.
@@ -422,9 +422,7 @@ public class ItemPlayer : Character
 
         // Maps the aim range onto 1 at aimAngleMin, 0 at the middle, and -1 at aimAngleMax.
         float percent = (vl - aimAngleMin) / (aimAngleMax - aimAngleMin);
-        float a = percent;
-
-        a = 1.0f - (percent * 2);
+        float a = 1.0f - (percent * 2);
         SetHeadAngle(a);
     }
     /// <summary>
