@@ -15,12 +15,11 @@ public class ItemStandTower : ItemStand
         defaultPosition = position;
         transform.position = position;
         _height = Mathf.Abs(ManagerParams.YValue - defaultPosition.y);
-        float offsetY = columnYCut;
         _xValue = position.x;
         // The column's offset below the top and the columnYCut are taken off, so the column plus
         // bottom cap fit the gap; a gap of 10 with a 1 offset and 0.5 cut gives a column 8.5 tall.
         _height -= Mathf.Abs(Column.transform.localPosition.y);
-        _height -= offsetY;
+        _height -= columnYCut;
         Column.size = new Vector2(Column.size.x, _height);
         // The bottom cap is placed right below the column's end.
         Bottom.localPosition = new Vector3(Bottom.localPosition.x, -(Mathf.Abs(Column.transform.localPosition.y) + _height), 0);
