@@ -901,7 +901,7 @@ public class ManagerEditor : MonoBehaviour
 	{
 		// Parsing "{}" yields an empty object node, so the indexed assignments below add keys to
 		// it.
-		SimpleJSON.JSONNode mainNode = JSON.Parse("{}");
+		JSONNode mainNode = JSON.Parse("{}");
 		mainNode["Version"] = version;
 		mainNode["OneCrystalInCoins"] = oneCrystalInCoins;
 		// Enum fields are stored as their member names, not as numbers. Renaming or reordering
@@ -992,7 +992,7 @@ public class ManagerEditor : MonoBehaviour
 			
 		JSONArray locUnlockArray = new JSONArray();
 		for (int i= 0; i< arrayOpenedLocations.Count; i++) 
-			locUnlockArray.Add(arrayOpenedLocations[i].ToString());
+			locUnlockArray.Add(arrayOpenedLocations[i]);
 		mainData["OpenedLocations"] = locUnlockArray;
 		mainNode["Main"] = mainData;
 
