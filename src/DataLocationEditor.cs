@@ -39,7 +39,7 @@ public class DataLocationEditor : DataProductEditor
     }
 
     /// <summary>
-    /// Same as AddTaskS in effect: builds a DataTaskEditor and appends it, keeping insertion order.
+    /// Builds a DataTaskEditor and appends it, keeping insertion order.
     /// </summary>
     public void AddTaks(int levelMin, int levelMax, int enemyTotalCount, Chars enemyID, Chests chestID)
     {
