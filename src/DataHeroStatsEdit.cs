@@ -3,12 +3,12 @@ using UnityEngine;
 using System;
 using SimpleJSON;
 
+/// <summary>
+/// Hero balance per stats type, matched to characters through charStatsType.
+/// </summary>
 [Serializable]
 public class DataHeroStatsEdit
 {
-    /// <summary>
-    /// Hero balance per stats type, matched to characters through charStatsType.
-    /// </summary>
     public CharStatsType charStatsType;
     public float health;
     public float mana;
